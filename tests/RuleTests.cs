@@ -19,7 +19,7 @@ namespace フォルダ比較.Tests
             Write(dirA, "d.md", "", T);
 
             string[] Keys(string contain, string not) =>
-                new DataFilter(contain, not).GetFiles(dirA).Keys.OrderBy(k => k).ToArray();
+                new DataFilter(contain, not).GetFiles(dirA).Keys.OrderBy(k => k, System.StringComparer.Ordinal).ToArray();
 
             Assert.Equal(new[] { "a.cs", "b.txt", Path.Combine("bin", "c.cs"), "d.md" }, Keys("", " "));
             Assert.Equal(new[] { "a.cs", "b.txt", Path.Combine("bin", "c.cs") }, Keys(".cs .txt", ""));
