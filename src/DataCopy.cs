@@ -182,6 +182,7 @@ namespace フォルダ比較
             }
 
             // エクスプローラを開く
+            Directory.CreateDirectory(exportDir);
             System.Diagnostics.Process.Start(exportDir);
         }
     }

@@ -30,9 +30,8 @@ namespace フォルダ比較
             string strTrim = str.Trim();
             if (strTrim.Length == 0) return new string[0];
 
-            // Repeated spaces produce empty entries, and an empty keyword is contained in every
-            // path.
-            return strTrim.Split(" ".ToCharArray());
+            // Repeated spaces are dropped, as an empty keyword would be contained in every path.
+            return strTrim.Split(" ".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
         }
 
         internal Dictionary<string, string> GetFiles(string path)

@@ -123,6 +123,7 @@ namespace フォルダ比較
             contextMenuStrip.Opening += ContextMenuStrip_Opening;
 
             // リストビューにメニューアイテムを持つ右クリックメニューを設定する
+            listView1.ContextMenuStrip?.Dispose();
             listView1.ContextMenuStrip = contextMenuStrip;
 
         }

@@ -59,12 +59,12 @@ namespace フォルダ比較
             // ini配列からFormサイズ、位置を初期化する
             if(map.ContainsKey("Width"))
             {
-                // Width alone is tested, so Height, Top and Left must then also be present and
-                // numeric.
+                // Width alone is tested, so Height must then also be present and numeric. Top and
+                // Left of 10 or less are never written, so each is read only when present.
                 form1.Width  = GetInt("Width");
                 form1.Height = GetInt("Height");
-                form1.Top    = GetInt("Top");
-                form1.Left   = GetInt("Left");
+                if(map.ContainsKey("Top"))  { form1.Top  = GetInt("Top");  }
+                if(map.ContainsKey("Left")) { form1.Left = GetInt("Left"); }
             }
         }
 
@@ -125,7 +125,7 @@ namespace フォルダ比較
         {
             // Each path is quoted so one with spaces stays a single argument.
             String args = "\"" + pathA + "\" \"" + pathB + "\"";
-            Process.Start(diffExe, args);
+            Process.Start(diffExe, args)?.Dispose();
         }
     }
 }

@@ -38,6 +38,13 @@ namespace フォルダ比較.Tests
             Assert.Equal(dirA, form.TxtDirA.Text);
             Assert.Equal(new[] { 700, 500, 30, 40 }, new[] { form.Width, form.Height, form.Top, form.Left });
             Assert.Equal(new[] { "x.txt:Bなし" }, Rows());
+
+            // 端 (10 以下) で閉じると Top と Left は書かれない。それでも開き、幅と高さは戻す
+            form.Close();
+            File.WriteAllLines(FileUtil.GetPath("config.txt"), new[] { "project=p2", "Width=650", "Height=450" });
+            Open();
+            Assert.True(form.Visible);
+            Assert.Equal(new[] { 650, 450 }, new[] { form.Width, form.Height });
         }
 
         [Fact]

@@ -25,6 +25,8 @@ namespace フォルダ比較.Tests
             Assert.Equal(new[] { "a.cs", "b.txt", Path.Combine("bin", "c.cs") }, Keys(".cs .txt", ""));
             Assert.Equal(new[] { "a.cs", "b.txt" }, Keys(".cs .txt", "bin"));
             Assert.Equal(new[] { "d.md" }, Keys("", "bin .cs .txt"));
+            // 語の間の空白が2つでも空の語はできない
+            Assert.Equal(new[] { "a.cs", "d.md" }, Keys(".cs  .md", "bin  .txt"));
         }
 
         [Fact]
