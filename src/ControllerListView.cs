@@ -35,14 +35,14 @@ namespace フォルダ比較
         /// </summary>
         internal void CalcView(Data data, bool isAllCheck, bool isDiff, bool isExist)
         {
-            List<string> currentChekcStrs = new List<string>();
+            List<string> currentCheckStrs = new List<string>();
 
             if (!isAllCheck)
             {
                 // 全チェック以外の場合は、いままでチェックされていたのを取得しておく
                 foreach (ListViewItem item in this.listView1.CheckedItems)
                 {
-                    currentChekcStrs.Add(item.Text);
+                    currentCheckStrs.Add(item.Text);
                 }
             }
 
@@ -63,7 +63,7 @@ namespace フォルダ比較
                 // 全チェック以外の場合は、いままでチェックされていたを戻す
                 foreach (ListViewItem item in this.listView1.CheckedItems)
                 {
-                    if (!currentChekcStrs.Contains(item.Text)) item.Checked = false;
+                    if (!currentCheckStrs.Contains(item.Text)) item.Checked = false;
                 }
             }
         }
