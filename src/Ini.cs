@@ -29,13 +29,13 @@ namespace フォルダ比較
         private void ReadConfig()
         {
             // ini配列を取得
-            foreach (String mptStr in FileUtil.ReadFileList(configPath))
+            foreach (String line in FileUtil.ReadFileList(configPath))
             {
                 // iniはKEY=VALUEの書き方なので、「=」が無ければ無視
-                if (!mptStr.Contains("=")) { continue; }
+                if (!line.Contains("=")) { continue; }
 
                 // iniをKEYとVALUEでそれぞれの配列の対応で保持する
-                String[] ary = mptStr.Split('=');
+                String[] ary = line.Split('=');
                 // Only the text between the first and second '=' is kept, and a later duplicate
                 // key overwrites an earlier one, so "a=b=c" stores a → b.
                 map[ary[0]]  = ary[1];
