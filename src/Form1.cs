@@ -60,8 +60,8 @@ namespace フォルダ比較
             if (listView1.CheckedItems.Count == listView1.Items.Count) { f = false; }
 
             // 全選択、全解除する
-            foreach (object item in listView1.Items) {
-                ((ListViewItem)item).Checked = f;
+            foreach (ListViewItem item in listView1.Items) {
+                item.Checked = f;
             }
         }
 
