@@ -87,7 +87,6 @@ namespace フォルダ比較
         /// </summary>
         internal void CopyNew(string fromDir, string toDir, List<string> chks)
         {
-            string backupDir = Path.Combine(FileUtil.GetPath("backup"), yyyyMMddHHmmss);
             foreach (var key in chks)
             {
                 string toPath = Path.Combine(toDir, key);
