@@ -59,8 +59,7 @@ namespace フォルダ比較
         /// </summary>
         private bool Check(string str)
         {
-            if(notStrs.Length!=0)
-                foreach (var vNot in notStrs)
+            foreach (var vNot in notStrs)
             {
                 if (str.Contains(vNot)) return false;
             }
